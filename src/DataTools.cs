@@ -159,7 +159,7 @@ namespace RSA_Demo
 				// An odd-length string loses its last character because the loop stops before a
 				// lone digit can be read.
 				bData = new byte[sData.Length / 2];
-				for (int i = 0; i < sData.Length; i += 2)
+				for (int i = 0; i < sData.Length - 1; i += 2)
 				{
 					bData[i / 2] = byte.Parse(sData.Substring(i, 2), NumberStyles.AllowHexSpecifier);
 				}
