@@ -8,10 +8,11 @@ namespace RSA_Demo.Example
 		public static void Main()
 		{
 			String input = "A4";
+			byte[] bytes = DataTools.ConvertStringToByte(input);
 			Console.WriteLine("input:                     " + input);
 			Console.WriteLine("StringToByte:              0x" + DataTools.StringToByte(input).ToString("X2"));
-			Console.WriteLine("ConvertByteSingleToDouble: " + DataTools.ConvertByteToString(DataTools.ConvertByteSingleToDouble(DataTools.ConvertStringToByte(input))));
-			Console.WriteLine("ConvertByteToUInt:         0x" + DataTools.ConvertByteToUInt(DataTools.ConvertStringToByte(input)).ToString("X8"));
+			Console.WriteLine("ConvertByteSingleToDouble: " + DataTools.ConvertByteToString(DataTools.ConvertByteSingleToDouble(bytes)));
+			Console.WriteLine("ConvertByteToUInt:         0x" + DataTools.ConvertByteToUInt(bytes).ToString("X8"));
 			Console.WriteLine("ASCIIToString:             " + DataTools.ASCIIToString(input));
 		}
 	}
