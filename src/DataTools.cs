@@ -285,7 +285,8 @@ namespace RSA_Demo
 		public static string StringToASCII(string name)
 		{
 			byte[] data = ConvertStringToByte(name);
-			return Encoding.Unicode.GetString(data);
+			// Empty input gives null bytes, which decode to an empty string.
+			return data == null ? "" : Encoding.Unicode.GetString(data);
 		}
 	}
 }
