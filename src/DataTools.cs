@@ -153,15 +153,14 @@ namespace RSA_Demo
 		public static byte[] ConvertStringToByte(String data)
 		{
 			byte[] bData = null;
-			String sData = data;
-			if (sData.Length > 0)
+			if (data.Length > 0)
 			{
 				// An odd-length string loses its last character because the loop stops before a
 				// lone digit can be read.
-				bData = new byte[sData.Length / 2];
-				for (int i = 0; i < sData.Length - 1; i += 2)
+				bData = new byte[data.Length / 2];
+				for (int i = 0; i < data.Length - 1; i += 2)
 				{
-					bData[i / 2] = byte.Parse(sData.Substring(i, 2), NumberStyles.AllowHexSpecifier);
+					bData[i / 2] = byte.Parse(data.Substring(i, 2), NumberStyles.AllowHexSpecifier);
 				}
 			}
 			return bData;
@@ -197,11 +196,10 @@ namespace RSA_Demo
 		/// <returns></returns>
 		public static byte[] ConvertVerifyCodeToByte(String pdwVerifyCode)
 		{
-			String s = pdwVerifyCode;
 			// Output is always 19 bytes: four 4-byte groups plus three '-' separators (4*4 + 3); a
 			// code with more than four groups overruns this buffer.
 			byte[] data = new byte[19];
-			String[] temp = s.Split('-');
+			String[] temp = pdwVerifyCode.Split('-');
 			byte[] speratByte = StringToByteArray("-");
 			int separtCount = 0;
 			for (int i = 0; i < temp.Length; i++)
