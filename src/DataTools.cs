@@ -49,7 +49,6 @@ namespace RSA_Demo
 			// An empty string returns null, not an empty array.
 			if (data.Length > 0)
 			{
-				bTmp = new byte[System.Text.Encoding.ASCII.GetByteCount(data)];
 				bTmp = System.Text.Encoding.ASCII.GetBytes(data);
 			}
 			return bTmp;
